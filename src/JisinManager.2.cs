@@ -9,8 +9,7 @@ namespace JisinPlayer {
 	/// Loads quake rows for a time range, hands them out in time order, converts latitude and
 	/// longitude to map pixels and recycles marker controls.
 	/// </summary>
-	public class JisinManager {
-		public string JisinFname { get; set; }
+	public partial class JisinManager {
 
 		// 地図上の東京駅座標
 		private Point _tokyoPoint;
@@ -31,6 +30,7 @@ namespace JisinPlayer {
 			// reference point.
 			MapOffsetLat = _tokyoLatLng[0] - mapCenter[0];
 			MapOffsetLng = _tokyoLatLng[1] - mapCenter[1];
+			InitCircle();
 		}
 
 		/// <summary>
@@ -110,8 +110,7 @@ namespace JisinPlayer {
 		/// <param name="dtFrom"></param>
 		/// <param name="dtTo"></param>
 		public int LoadData(DateTime dtFrom, DateTime dtTo) {
-			_array_idx = 0;
-			Array.Clear(_array, 0, _array.Length);
+			_jisinList = new List<Jisin>();
 
 			int c = 0;
 
@@ -130,25 +129,16 @@ namespace JisinPlayer {
 							int dp = int.Parse(str[7]);
 							double lng = double.Parse(str[8]);
 							double lat = double.Parse(str[9]);
-							SetJisinList(dt, mag, dp, lat, lng);
+							_jisinList.Add(new Jisin(dt, (float)lat, (float)lng, dp, mag));
 							c++;
 						}
 					}
 				}
 			}
 
-			_jisinList = GetJisinListDefault(dtFrom, dtTo);
-
 			return c;
 
 		}
-
-		// 地震のリセット
-		public void ResetJisinList() {
-			this._nextSchedule = -1;
-			_jisinList = GetJisinListDefault(_dateTimeFrom, _dateTimeTo);
-		}
-
 
 		#region 震源の管理
 
@@ -193,99 +183,38 @@ namespace JisinPlayer {
 
 		#endregion
 
+		#region 地震プリセット
+
+		/// <summary>
+		/// 地震プリセットの初期値：発生日から3日間
+		/// </summary>
+		public static List<JisinData> JisinListDefault() {
+			List<JisinData> list = new List<JisinData>();
+			list.Add(new JisinData("兵庫県南部地震 M7.3", 0, new DateTime(1995, 1, 17), new DateTime(1995, 1, 19, 23, 59, 59)));
+			list.Add(new JisinData("新潟県中越地震 M6.8", 0, new DateTime(2004, 10, 23), new DateTime(2004, 10, 25, 23, 59, 59)));
+			list.Add(new JisinData("東北地方太平洋沖地震 M9.0", 0, new DateTime(2011, 3, 11), new DateTime(2011, 3, 13, 23, 59, 59)));
+			list.Add(new JisinData("熊本地震 M7.3", 0, new DateTime(2016, 4, 16), new DateTime(2016, 4, 18, 23, 59, 59)));
+			return list;
+		}
+
+		/// <summary>
+		/// 本震時刻の初期値：発生時刻から10分間
+		/// </summary>
+		public static List<JisinData> MainShockListDefault() {
+			List<JisinData> list = new List<JisinData>();
+			list.Add(new JisinData("兵庫県南部地震 本震", 1, new DateTime(1995, 1, 17, 5, 46, 0), new DateTime(1995, 1, 17, 5, 56, 0)));
+			list.Add(new JisinData("新潟県中越地震 本震", 1, new DateTime(2004, 10, 23, 17, 56, 0), new DateTime(2004, 10, 23, 18, 6, 0)));
+			list.Add(new JisinData("東北地方太平洋沖地震 本震", 1, new DateTime(2011, 3, 11, 14, 46, 0), new DateTime(2011, 3, 11, 14, 56, 0)));
+			list.Add(new JisinData("熊本地震 本震", 1, new DateTime(2016, 4, 16, 1, 25, 0), new DateTime(2016, 4, 16, 1, 35, 0)));
+			return list;
+		}
+
+		#endregion
+
 		#region 地震データ配列
 
-		/// <summary>
-		/// Room for 24*60 rows; LoadData stores one entry per kept row.
-		/// </summary>
-		private int[][] _array = new int[24 * 60][];
-		private int _array_idx;
-
-		private void SetJisinList(DateTime dt, float mag, int dp, double lat, double lng) {
-			// Packs a row into ints: minute of month, magnitude×10, depth, latitude×100,
-			// longitude×100; seconds are dropped. Day 11 at 14:46 gives 11*1440 + 886 = 16726, and
-			// M7.3 gives 73.
-			int[] data = new int[] { dt.Day * 24 * 60 + dt.Hour * 60 + dt.Minute, (int)(float)(mag * 10), dp, (int)(double)(lat * 100), (int)(lng * 100) };
-			_array[_array_idx++] = data;
-		}
-
-		private List<Jisin> GetJisinListDefault(DateTime dt0, DateTime dt1) {
-			List<Jisin> jisinList = new List<Jisin>();
-
-			int day = dt0.Day;
-			while (dt0 <= dt1) {
-				if (IsContainsData(dt0)) {
-					for (int i = 0; i < 24 * 60; i++) {
-
-						if (dt0.Day == day && _array[i][0] > 24 * 60) {
-							break;
-						} else if (dt0.Day != day && _array[i][0] <= 24 * 60) {
-							continue;
-						} else if (dt0 > dt1) {
-							break;
-						}
-
-						if (_array[i][0] == dt0.Day * 24 * 60 + dt0.Hour * 60 + dt0.Minute) {
-							jisinList.Add(new Jisin(dt0, (float)_array[i][1] / 10, (int)_array[i][2], (double)_array[i][3] / 100, (double)_array[i][4] / 100));
-						}
-					}
-				}
-				dt0 = dt0.AddDays(1);
-			}
-			return jisinList;
-		}
-
-		private bool IsContainsData(DateTime dt) {
-			int d0 = dt.Day * 24 * 60;
-			int d1 = dt.AddDays(1).Day * 24 * 60 - 1;
-			for (int i = 0; i < 24 * 60; i++) {
-				if (_array[i][0] >= d0 && _array[i][0] <= d1) {
-					return true;
-				}
-			}
-			return false;
-		}
-
-		private List<Jisin> _jisinList;
-		private int _nextSchedule = -1;
 		private DateTime _dateTimeFrom;
 		private DateTime _dateTimeTo;
-
-		/// <summary>
-		/// 指定した日時の地震リストを取得
-		/// </summary>
-		/// <param name="dt"></param>
-		/// <returns></returns>
-		public List<Jisin> GetJisinList(DateTime dt) {
-			// Returns every scheduled quake at or before dt, starting from the saved cursor; -1
-			// means none remain until the next reset, so each quake is returned once.
-			List<Jisin> jisinList = new List<Jisin>();
-
-			int i = _nextSchedule;
-			while (true) {
-				if (i >= _jisinList.Count) {
-					// 1周せず終わっているので、もう一周
-					i = 0;
-
-				} else if (i == -1) {
-					// 指定時刻までに1つも見つからなかった
-					break;
-
-				} else if (_jisinList[i].Time.CompareTo(dt) > 0) {
-					// 1周して探し終わった、ファイル終端に達したので終了
-					break;
-
-				} else {
-					// 地震リストが指定した日時よりも過去のとき、リストに加える
-					_nextSchedule = (i == _jisinList.Count - 1 ? -1 : i + 1);
-					jisinList.Add(_jisinList[i]);
-					i = _nextSchedule;
-					continue;
-				}
-			}
-
-			return jisinList;
-		}
 
 		#endregion
 

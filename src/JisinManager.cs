@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using System.Drawing;
 
 namespace JisinPlayer {
-  public class JisinManager {
+  public partial class JisinManager {
 
     //--- 1レコードのサイズ＝24バイト
     const int RECSIZE = 8 + 4 + 4 + 4 + 4;
@@ -70,60 +70,7 @@ namespace JisinPlayer {
       for (int i = 0; i < 50; i++) {
         Circle c = new Circle();
         c.Visible = false;
-        _freeList.Add(c);
-      }
-    }
-
-    /// <summary>
-    /// 円を一個割り当て
-    /// 空きリストから取得するか、なければ新規に生成する
-    /// </summary>
-    /// <returns></returns>
-    public Circle AllocCircle() {
-      Circle c;
-      if (_freeList.Count > 0) {
-        c = _freeList[0];
-        _freeList.RemoveAt(0);
-      } else {
-        c = new Circle();
-        c.Visible = false;
-      }
-      // Only Index is reset here. BackColor and position keep their values from the previous use.
-      c.Index = 0;
-
-      _busyList.Add(c);
-
-      return c;
-    }
-
-    // 円を消す
-    /// <summary>
-    /// 古い円は空きリストのほうに割り当てる
-    /// </summary>
-    public void GarbageCircles(int maxIndex) {
-      // The loop runs backwards so that RemoveAt(i) does not shift entries that have not been
-      // visited yet.
-      for (int i = _busyList.Count - 1; i >= 0; i--) {
-        Circle c = _busyList[i];
-
-        //--- 一定時間たったら円を小さくして薄く
-        if (c.Index >= 3) {
-          Color cc = c.BackColor;
-          // From the fourth tick onward, alpha drops to 80% each tick, for example 255, 204, 163,
-          // 130.
-          int a = (int)(cc.A * 0.8);
-          c.BackColor = Color.FromArgb(a, c.BackColor.R, c.BackColor.G, c.BackColor.B);
-        }
-
-        c.Index += 1; //使われてからの時間経過
-
-        //--- JISIN_LIFEを超えた円は非表示にして空きリストへ
-        if (c.Index >= maxIndex) {
-          c.Visible = false;
-
-          _busyList.RemoveAt(i);
-          _freeList.Add(c);
-        }
+        _circleList.Add(c);
       }
     }
 
@@ -134,25 +81,6 @@ namespace JisinPlayer {
       }
 
       return DateTime.MinValue;
-    }
-
-    /// <summary>
-    /// 指定された2つの日時に基づいて地震データロード
-    /// </summary>
-    /// <param name="dtFrom"></param>
-    /// <param name="dtTo"></param>
-    /// <returns></returns>
-    public int LoadData(DateTime dtFrom, DateTime dtTo) {
-      int cnt;
-
-      // The extension check ignores case. Any file that is not .csv is read as binary.
-      if (_jisinFname.ToLower().EndsWith(".csv")) {
-        cnt = LoadCsvData(dtFrom, dtTo);
-      } else {
-        cnt = LoadBinaryData(dtFrom, dtTo);
-      }
-
-      return (cnt);
     }
 
     /// <summary>
@@ -296,79 +224,6 @@ namespace JisinPlayer {
 
         return (ret);
       }
-    }
-
-    /// <summary>
-    /// 地震データファイルに含まれるデータの日時を返す
-    /// </summary>
-    /// <returns></returns>
-    public DateTime[] GetDataTerm() {
-      //--- テキストの場合とりあえず最大最小値を返す
-      if (_jisinFname.ToLower().EndsWith(".csv")) {
-        // A text file is not scanned, so the widest possible range is returned.
-        DateTime[] dt2 = { DateTime.MinValue, DateTime.MaxValue };
-        return (dt2);
-      }
-
-      using (BinaryReader br =
-          new BinaryReader(new FileStream(_jisinFname, FileMode.Open, FileAccess.Read))) {
-
-        //---開始日時を求める
-        DateTime dtFrom = DateTime.FromBinary(br.ReadInt64());
-        // The range is widened to whole days. On an empty file the first ReadInt64 throws. The 99
-        // below is milliseconds.
-        dtFrom = new DateTime(dtFrom.Year, dtFrom.Month, dtFrom.Day, 0, 0, 0, 0);
-
-        //---終了日時を求める
-        int cnt = (int)(br.BaseStream.Length / RECSIZE);
-        long seekPosition = (cnt - 1) * RECSIZE;
-        br.BaseStream.Seek(seekPosition, SeekOrigin.Begin);
-
-        DateTime dtTo = DateTime.FromBinary(br.ReadInt64());
-        dtTo = new DateTime(dtTo.Year, dtTo.Month, dtTo.Day, 23, 59, 59, 99);
-
-        DateTime[] dt = { dtFrom, dtTo };
-
-        return (dt);
-      }
-    }
-
-    /// <summary>
-    /// 緯度経度から画面上の座標を求める
-    /// </summary>
-    /// <param name="lat">Circleの中心の緯度</param>
-    /// <param name="lng">Circleの中心の経度</param>
-    /// <param name="mapSize">マップのサイズ</param>
-    /// <param name="circleSize">円のサイズ</param>
-    /// <returns>円の中心と画像の左上座標</returns>
-    public Point[] LatLngToPoint(double lat, double lng, Size mapSize, Size circleSize) {
-      // javascriptでメソッドを作っていたが、不要な部分を捨てて、
-      // c#でメソッド化しなおしている
-
-      //--- ズーム率の計算
-      double zfactor = (double)(System.Math.Pow(2, _zoom));
-
-      //--- 見かけの経度（画面上左右）計算
-      double x = 0.709505 * zfactor * ((double)lng - _center.Lng) + mapSize.Width / 2.0;
-
-      //--- 見かけの緯度（画面上下）計算
-      double y = -40.743664 * zfactor * (
-                  JisinManager.Asinh(System.Math.Tan((double)lat * (System.Math.PI / 180.0)))
-                   -
-                  JisinManager.Asinh(System.Math.Tan(_center.Lat * (System.Math.PI / 180.0)))
-                 ) + mapSize.Height / 2.0;
-
-      //--- 左上座標
-      double x2 = x - circleSize.Width / 2.0;
-      // For a center at (400,300) and a 20x20 circle, the top-left point is (390,290).
-      double y2 = y - circleSize.Height / 2.0;
-
-      //--- 返す
-      Point[] ret = {
-          new Point((int)System.Math.Round(x), (int)System.Math.Round(y)),
-          new Point((int)System.Math.Round(x2), (int)System.Math.Round(y2))
-      };
-      return (ret);
     }
 
     /// <summary>

@@ -41,14 +41,14 @@ namespace JisinPlayer
 	/// <summary>
 	/// パラメータ
 	/// </summary>
-	public class Parameter
+	public class JisinPlayerParam
 	{
 		public int DataIndex;
 		public List<Data> Datas = new List<Data>();
 		public int MapZoom;
 		public LatLng MapCenter;
 		public bool IsTestMode;
-		public List<JisinInfo> JisinList = new List<JisinInfo>();
+		public List<JisinData> JisinList = new List<JisinData>();
 		public string HomepageLink;
 		public string LicenceLink;
 		public string SearchLink;
@@ -81,7 +81,7 @@ namespace JisinPlayer
 		/// <summary>
 		/// パラメータの一致検査
 		/// </summary>
-		public bool Equals( Parameter that )
+		public bool Equals( JisinPlayerParam that )
 		{
 			return false;
 		}
@@ -106,7 +106,7 @@ namespace JisinPlayer
 				}
 				f.WriteLine( "MapZoom={0}", MapZoom );
 				f.WriteLine( "MapCenter={0}", MapCenter );
-				foreach ( JisinInfo info in JisinList )
+				foreach ( JisinData info in JisinList )
 				{
 					f.WriteLine( "JisinList={0}", info.ToString() );
 				}
@@ -116,9 +116,9 @@ namespace JisinPlayer
 		/// <summary>
 		/// デフォルトのパラメータを取得
 		/// </summary>
-		public static Parameter LoadDefalt()
+		public static JisinPlayerParam LoadDefalt()
 		{
-			Parameter param = new Parameter();
+			JisinPlayerParam param = new JisinPlayerParam();
 			param.DataIndex = 0;
 			param.Datas.Add( new Data( "binary", "jisin.dat" ) );
 			param.MapZoom = 5;
@@ -129,9 +129,9 @@ namespace JisinPlayer
 		/// <summary>
 		/// iniファイルから読み込む
 		/// </summary>
-		public static Parameter Load()
+		public static JisinPlayerParam Load()
 		{
-			Parameter param = new Parameter();
+			JisinPlayerParam param = new JisinPlayerParam();
 			return Load( param );
 		}
 
@@ -139,7 +139,7 @@ namespace JisinPlayer
 		/// Adds onto whatever param already holds, so Data and JisinList entries are appended after
 		/// existing ones. A missing file or a malformed number, bool or date throws.
 		/// </summary>
-		public static Parameter Load( Parameter param )
+		public static JisinPlayerParam Load( JisinPlayerParam param )
 		{
 			using ( StreamReader f = new StreamReader( Filename, Encoding.Default ) )
 			{
@@ -174,7 +174,7 @@ namespace JisinPlayer
 					case "MAPCENTER": param.MapCenter = LatLng.Parse( tag[ 1 ] ); break;
 					case "JISINLIST":
 						{
-							JisinInfo info = JisinInfo.Parse( tag[ 1 ] );
+							JisinData info = JisinData.Parse( tag[ 1 ] );
 							param.JisinList.Add( info );
 							param.AddDic( info );
 						}
@@ -188,7 +188,7 @@ namespace JisinPlayer
 
 		#endregion
 
-		private void AddDic( JisinInfo p )
+		private void AddDic( JisinData p )
 		{
 			// Keys by the start day only, e.g. 2011-03-11 becomes 20110311. Two entries starting
 			// on the same day make Dictionary.Add throw ArgumentException.
@@ -300,14 +300,40 @@ namespace JisinPlayer
 		}
 	}
 
-	public class JisinInfo
+	public class JisinData
 	{
 		public DateTime DateTimeFrom;
 		public DateTime DateTimeTo;
 		public int Level;
 		public string Name;
+		public string Filename;
 
-		public JisinInfo( string dt, int level, string name )
+		public JisinData( string name )
+		{
+			Name = name;
+		}
+
+		public JisinData( string name, int level )
+		{
+			Name = name;
+			Level = level;
+		}
+
+		public JisinData( string name, string filename )
+		{
+			Name = name;
+			Filename = filename;
+		}
+
+		public JisinData( string name, int level, DateTime dt1, DateTime dt2 )
+		{
+			Name = name;
+			Level = level;
+			DateTimeFrom = dt1;
+			DateTimeTo = dt2;
+		}
+
+		public JisinData( string dt, int level, string name )
 		{
 			DateTime _dt1 = DateTime.Parse( dt );
 			// The range covers three days less 1 ms, e.g. 2011/03/11 00:00 to 2011/03/13
@@ -321,7 +347,7 @@ namespace JisinPlayer
 			Name = name;
 		}
 
-		public JisinInfo( DateTime dt1, DateTime dt2, int level, string name )
+		public JisinData( DateTime dt1, DateTime dt2, int level, string name )
 		{
 			DateTimeFrom = dt1;
 			DateTimeTo = dt2;
@@ -330,7 +356,7 @@ namespace JisinPlayer
 		}
 
 		///<summary>文字列を解析して取得する</summary>
-		public static JisinInfo Parse( string s )
+		public static JisinData Parse( string s )
 		{
 			// The name is taken only from the third field, so it ends at its first comma.
 			// DateTimeTo is always rebuilt as three days from the start.
@@ -340,7 +366,7 @@ namespace JisinPlayer
 			dt2 = dt2.AddMilliseconds( -1 );
 			int level = int.Parse( item[ 1 ] );
 			string name = dt1.ToString( "yyyy/MM/dd(pellator)" ) + " " + item[ 2 ];
-			JisinInfo p = new JisinInfo( dt1, dt2, level, name );
+			JisinData p = new JisinData( dt1, dt2, level, name );
 			return p;
 		}
 

@@ -62,10 +62,10 @@ namespace JisinPlayer {
 			XmlNodeList nodes = jisinListNode.SelectNodes("jisin");
 			foreach (XmlNode node in nodes) {
 				XmlElement element = (XmlElement)node;
-				// Level 1 is set only when the parent element is named mainShock. Children of term
+				// Level 1 is set only when the parent element is named mainShockList. Children of term
 				// are read by position, not name, so all twelve must stay in order from fromYear
 				// to toSecond.
-				JisinData jd = node.ParentNode.Name == "mainShock" ? new JisinData(element.Attributes["name"].Value, 1) : new JisinData(element.Attributes["name"].Value);
+				JisinData jd = node.ParentNode.Name == "mainShockList" ? new JisinData(element.Attributes["name"].Value, 1) : new JisinData(element.Attributes["name"].Value);
 				XmlElement termNode = (XmlElement)element.SelectSingleNode("term");
 				XmlNodeList terms = termNode.SelectNodes("*");
 				jd.DateTimeFrom = new DateTime(int.Parse(terms[0].InnerText), int.Parse(terms[1].InnerText), int.Parse(terms[2].InnerText),
@@ -154,6 +154,7 @@ namespace JisinPlayer {
 			using (XmlWriter writer = XmlWriter.Create("settings.xml", settings)) {
 				writer.WriteStartDocument();
 				writer.WriteStartElement("program");
+				writer.WriteAttributeString("type", "normal");
 				{
 					JisinData jd;
 					{
@@ -241,6 +242,9 @@ namespace JisinPlayer {
 						writer.WriteEndElement();
 					}
 					writer.WriteEndElement();
+
+					writer.WriteElementString("password", "");
+					writer.WriteElementString("adminPassword", "");
 				}
 				writer.WriteEndElement();
 				writer.WriteEndDocument();
