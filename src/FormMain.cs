@@ -523,6 +523,7 @@ namespace JisinPlayer {
 				Circle c = _manager.AllocCircle();
 				c.Magnitude = jisin.Magnitude;
 				c.Depth = jisin.Depth;
+				c.Image = c.MagnitudeToBitmap(c.Magnitude);
 				c.Parent = picMap;
 				Point[] p = _manager.LatLngToPoint(jisin.Lat, jisin.Lng, picMap.Size, c.Size);
 				c.Location = p[1];

@@ -155,7 +155,7 @@ namespace JisinPlayer {
 			DateTime dt0 = DateTime.Now;
 			DateTime dt1 = dt0.AddMinutes(-minute);
 			foreach (Circle c in _circleList) {
-				if (c.Visible && c.Tag.ToString().CompareTo(dt1.ToString()) < 0) {
+				if (c.Visible && c.Tag.ToString().CompareTo(dt1.ToString("s")) <= 0) {
 					c.Visible = false;
 					c.Tag = "";
 					list.Add(c);
@@ -173,7 +173,7 @@ namespace JisinPlayer {
 			// The list must hold at least one Circle; taking the front and moving it to the back
 			// reuses markers oldest first.
 			Circle c = _circleList[0];
-			c.Tag = DateTime.Now.ToString();
+			c.Tag = DateTime.Now.ToString("s");
 			_circleList.Remove(c);
 			_circleList.Add(c);
 

@@ -27,7 +27,8 @@ namespace JisinPlayer {
 		}
 
 		public void Play(int level) {
-			if (_lastWav != this || level != _level) {
+			// Level 0 is mute; 1 to 3 attenuate from -20 dB to full volume.
+			if (level > 0 && (_lastWav != this || level != _level)) {
 				if (_device == null) {
 					// The device is created lazily from the first enumerated driver and kept per
 					// instance.
@@ -40,11 +41,13 @@ namespace JisinPlayer {
 					}
 				}
 				SecondaryBuffer buf = new SecondaryBuffer(_wavReader, _device);
+				buf.Volume = (level - 3) * 1000;
 				buf.Play(0, BufferPlayFlags.Default);
 				// Rewound after each buffer is built so that the next one reads the WAV from its
 				// start.
 				_wavReader.Seek(0, SeekOrigin.Begin);
 				_lastWav = this;
+				_level = level;
 			}
 		}
 	}

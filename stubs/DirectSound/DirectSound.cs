@@ -64,6 +64,10 @@ namespace Microsoft.DirectX.DirectSound {
 		public int SamplesPerSecond { get; private set; }
 		public int BitsPerSample { get; private set; }
 		public byte[] Data { get; private set; }
+		/// <summary>
+		/// Attenuation in hundredths of a decibel: 0 is full volume, -10000 silence.
+		/// </summary>
+		public int Volume { get; set; }
 
 		public SecondaryBuffer(Stream source, Device parent) {
 			BinaryReader br = new BinaryReader(source);
@@ -94,8 +98,8 @@ namespace Microsoft.DirectX.DirectSound {
 		}
 
 		public void Play(int priority, BufferPlayFlags flags) {
-			Console.Error.WriteLine("DirectSound: play {0} bytes, {1} Hz, {2} ch, {3} bit",
-				Data.Length, SamplesPerSecond, Channels, BitsPerSample);
+			Console.Error.WriteLine("DirectSound: play {0} bytes, {1} Hz, {2} ch, {3} bit, volume {4}",
+				Data.Length, SamplesPerSecond, Channels, BitsPerSample, Volume);
 		}
 
 		private static string ReadTag(BinaryReader br) {
