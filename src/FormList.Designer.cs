@@ -116,6 +116,7 @@ namespace JisinPlayer {
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.Name = "FormList";
+			this.Load += new System.EventHandler(this.FormList_Load);
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "地震一覧";
 			this.TopMost = global::JisinPlayer.Properties.Settings.Default.IsTopMostEnabled;

@@ -32,6 +32,10 @@ namespace JisinPlayer {
 			InitializeComponent();
 		}
 
+		private void FormList_Load(object sender, EventArgs e) {
+			RefreshList();
+		}
+
 		private void btnOk_Click(object sender, EventArgs e) {
 			Hide();
 		}

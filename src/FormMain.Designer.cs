@@ -36,6 +36,7 @@ namespace JisinPlayer {
 			this.Column3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.ctxGraph = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.mniReplay = new System.Windows.Forms.ToolStripMenuItem();
+			this.mniSeparateGraph = new System.Windows.Forms.ToolStripMenuItem();
 			this.lblCurrentTime = new System.Windows.Forms.Label();
 			this.btnPreset = new System.Windows.Forms.Button();
 			this.btnPause = new System.Windows.Forms.Button();
@@ -219,7 +220,8 @@ namespace JisinPlayer {
 			// ctxGraph
 			// 
 			this.ctxGraph.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mniReplay});
+            this.mniReplay,
+            this.mniSeparateGraph});
 			this.ctxGraph.Name = "ctxGraph";
 			this.ctxGraph.Size = new System.Drawing.Size(186, 26);
 			// 
@@ -229,6 +231,13 @@ namespace JisinPlayer {
 			this.mniReplay.Size = new System.Drawing.Size(185, 22);
 			this.mniReplay.Text = "選択範囲を再生する(&P)";
 			this.mniReplay.Click += new System.EventHandler(this.mniReplay_Click);
+			// 
+			// mniSeparateGraph
+			// 
+			this.mniSeparateGraph.Name = "mniSeparateGraph";
+			this.mniSeparateGraph.Size = new System.Drawing.Size(185, 22);
+			this.mniSeparateGraph.Text = "グラフを別ウィンドウで表示(&W)";
+			this.mniSeparateGraph.Click += new System.EventHandler(this.mniSeparateGraph_Click);
 			// 
 			// lblCurrentTime
 			// 
@@ -515,6 +524,7 @@ namespace JisinPlayer {
 			// 
 			// dtpFrom
 			// 
+			this.dtpFrom.ContextMenuStrip = this.ctxPreset;
 			this.dtpFrom.CustomFormat = "yyyy/MM/dd HH:mm";
 			this.dtpFrom.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
 			this.dtpFrom.Location = new System.Drawing.Point(78, 20);
@@ -1036,5 +1046,6 @@ namespace JisinPlayer {
 		private System.Windows.Forms.ToolStripMenuItem mniVolume21;
 		private System.Windows.Forms.ToolStripMenuItem mniVolume20;
 		private System.Windows.Forms.ToolStripMenuItem mniReplay;
+		private System.Windows.Forms.ToolStripMenuItem mniSeparateGraph;
 	}
 }

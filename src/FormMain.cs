@@ -84,6 +84,7 @@ namespace JisinPlayer {
 			CreateDataMenu();
 			CreateMapMenu();
 			CreateFormList();
+			CreatePresetMenu();
 
 			this.Text = ProgramInfo.Name;
 			mniHelp.Text = ProgramInfo.Name + " のヘルプ(&H)";
@@ -1067,6 +1068,10 @@ namespace JisinPlayer {
 				Play(dt0, dt1);
 			}
 
+		}
+
+		private void mniSeparateGraph_Click(object sender, EventArgs e) {
+			SeparateGraph();
 		}
 
 		#endregion
