@@ -65,8 +65,8 @@ namespace JisinPlayer {
     /// つかうかもしれないので初期化
     /// </summary>
     private void InitCircle() {
-      // The pool starts with 50 circles. AllocCircle creates more when it runs out, and released
-      // circles return here, so the pool grows to the peak number in use.
+      // The pool holds 50 circles; AllocCircle reuses them oldest first, so at most 50 markers
+      // show at once.
       for (int i = 0; i < 50; i++) {
         Circle c = new Circle();
         c.Visible = false;
