@@ -223,7 +223,7 @@ namespace JisinPlayer {
             this.mniReplay,
             this.mniSeparateGraph});
 			this.ctxGraph.Name = "ctxGraph";
-			this.ctxGraph.Size = new System.Drawing.Size(186, 26);
+			this.ctxGraph.Size = new System.Drawing.Size(186, 48);
 			// 
 			// mniReplay
 			// 

@@ -10,19 +10,15 @@ using System.Windows.Forms;
 namespace Microsoft.DirectX.DirectSound {
 	public enum CooperativeLevel {
 		Normal = 1,
-		Priority = 2,
-		WritePrimary = 3
+		Priority = 2
 	}
 
-	[Flags]
 	public enum BufferPlayFlags {
-		Default = 0,
-		Looping = 1
+		Default = 0
 	}
 
 	public class DeviceInformation {
 		public Guid DriverGuid { get; set; }
-		public string Description { get; set; }
 	}
 
 	/// <summary>
@@ -34,7 +30,6 @@ namespace Microsoft.DirectX.DirectSound {
 		public DevicesCollection() {
 			DeviceInformation di = new DeviceInformation();
 			di.DriverGuid = Guid.Empty;
-			di.Description = "Default sound device";
 			_devices.Add(di);
 		}
 
@@ -43,16 +38,14 @@ namespace Microsoft.DirectX.DirectSound {
 		}
 	}
 
+	/// <summary>
+	/// There is no device to open or share: the guid and level change nothing.
+	/// </summary>
 	public class Device {
-		public Guid DriverGuid { get; private set; }
-		public CooperativeLevel Level { get; private set; }
-
 		public Device(Guid driverGuid) {
-			DriverGuid = driverGuid;
 		}
 
 		public void SetCooperativeLevel(Control owner, CooperativeLevel level) {
-			Level = level;
 		}
 	}
 
@@ -60,10 +53,10 @@ namespace Microsoft.DirectX.DirectSound {
 	/// Reads the WAV from the stream's current position to its end.
 	/// </summary>
 	public class SecondaryBuffer {
-		public int Channels { get; private set; }
-		public int SamplesPerSecond { get; private set; }
-		public int BitsPerSample { get; private set; }
-		public byte[] Data { get; private set; }
+		private int Channels;
+		private int SamplesPerSecond;
+		private int BitsPerSample;
+		private byte[] Data;
 		/// <summary>
 		/// Attenuation in hundredths of a decibel: 0 is full volume, -10000 silence.
 		/// </summary>
