@@ -18,7 +18,7 @@ namespace JisinPlayer {
 		/// </summary>
 		public void PlaySound(int level) {
 			if (IsColeredByMagnitude) {
-				MagnitudeToWav(Magnitude).Play(level);
+				MagnitudeToWav(Magnitude).Play(level, this.TopLevelControl);
 			}
 		}
 

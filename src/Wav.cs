@@ -26,7 +26,10 @@ namespace JisinPlayer {
 			_wavReader.Seek(0, SeekOrigin.Begin);
 		}
 
-		public void Play(int level) {
+		/// <summary>
+		/// owner is the program's window, which the device takes as its cooperative window.
+		/// </summary>
+		public void Play(int level, Control owner) {
 			// Level 0 is mute; 1 to 3 attenuate from -20 dB to full volume.
 			if (level > 0 && (_lastWav != this || level != _level)) {
 				if (_device == null) {
@@ -35,8 +38,8 @@ namespace JisinPlayer {
 					DevicesCollection dc = new DevicesCollection();
 					foreach (DeviceInformation di in dc) {
 						_device = new Device(di.DriverGuid);
-						_device.SetCooperativeLevel(Control.FromHandle(IntPtr.Zero), CooperativeLevel.Normal);
-						_device.SetCooperativeLevel(Control.FromHandle(IntPtr.Zero), CooperativeLevel.Priority);
+						_device.SetCooperativeLevel(owner, CooperativeLevel.Normal);
+						_device.SetCooperativeLevel(owner, CooperativeLevel.Priority);
 						break;
 					}
 				}

@@ -39,13 +39,17 @@ namespace Microsoft.DirectX.DirectSound {
 	}
 
 	/// <summary>
-	/// There is no device to open or share: the guid and level change nothing.
+	/// There is no device to open or share: the guid and level change nothing, but a cooperative
+	/// level needs a window, so a null owner is refused.
 	/// </summary>
 	public class Device {
 		public Device(Guid driverGuid) {
 		}
 
 		public void SetCooperativeLevel(Control owner, CooperativeLevel level) {
+			if (owner == null) {
+				throw new ArgumentNullException("owner");
+			}
 		}
 	}
 

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Windows.Forms;
 using Xunit;
 
 namespace JisinPlayer.Tests {
@@ -72,11 +73,13 @@ namespace JisinPlayer.Tests {
 			StringWriter sound = new StringWriter();
 			Console.SetError(sound);
 			try {
-				wav.Play(0);
-				Assert.Equal("", sound.ToString());
-				wav.Play(3);
-				wav.Play(3);
-				wav.Play(1);
+				using (Form owner = new Form()) {
+					wav.Play(0, owner);
+					Assert.Equal("", sound.ToString());
+					wav.Play(3, owner);
+					wav.Play(3, owner);
+					wav.Play(1, owner);
+				}
 			} finally {
 				Console.SetError(err);
 			}
