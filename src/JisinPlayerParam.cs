@@ -374,8 +374,11 @@ namespace JisinPlayer
 		public override string ToString()
 		{
 			// Stores only the start date, so a DateTimeTo set through the four-argument
-			// constructor is not kept.
-			return string.Format( "{0},{1},{2}", DateTimeFrom.ToString( "yyyy/MM/dd" ), Level, Name );
+			// constructor is not kept. The date prefix that Parse adds to the name is left out,
+			// so that Parse does not add it twice.
+			string prefix = DateTimeFrom.ToString( "yyyy/MM/dd(pellator)" ) + " ";
+			string name = Name.StartsWith( prefix ) ? Name.Substring( prefix.Length ) : Name;
+			return string.Format( "{0},{1},{2}", DateTimeFrom.ToString( "yyyy/MM/dd" ), Level, name );
 		}
 	}
 

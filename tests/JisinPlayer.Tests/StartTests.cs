@@ -70,6 +70,17 @@ namespace JisinPlayer.Tests {
 		}
 	}
 
+	public class JisinPlayerParamTests {
+		[Fact]
+		public void PresetNameKeepsOneDatePrefixThroughSaveAndLoad() {
+			JisinData loaded = JisinData.Parse("2011/03/11,0,東北地方太平洋沖地震");
+			Assert.EndsWith(" 東北地方太平洋沖地震", loaded.Name);
+			JisinData reloaded = JisinData.Parse(loaded.ToString());
+			Assert.Equal(loaded.Name, reloaded.Name);
+			Assert.Equal(loaded.DateTimeTo, reloaded.DateTimeTo);
+		}
+	}
+
 	public class JisinManagerTests {
 		[Fact]
 		public void LoadDataKeepsM4AndAboveInsideInclusiveBounds() {
