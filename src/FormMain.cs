@@ -296,11 +296,16 @@ namespace JisinPlayer {
 			// for its lifetime, and the using block closes it. Epicentre dots drawn earlier are
 			// lost when the copy is replaced.
 			Image dstImg = new Bitmap(srcImg);
+			srcImg.Dispose();
+			Image oldImg = picMap.Image;
 			picMap.Image = dstImg;
 			if (_picG != null) {
 				_picG.Dispose();
 			}
 			_picG = Graphics.FromImage(dstImg);
+			if (oldImg != null) {
+				oldImg.Dispose();
+			}
 
 			PaintLatLngLine();
 
@@ -445,11 +450,13 @@ namespace JisinPlayer {
 			// stays until the map is reloaded.
 			if (chkPlot.Checked) {
 				if (mniPlotD.Checked) {
-					Brush b = new SolidBrush(Circle.DepthToColor(c.Depth));
-					_picG.FillEllipse(b, p.X - 1, p.Y - 1, 3, 3);
+					using (Brush b = new SolidBrush(Circle.DepthToColor(c.Depth))) {
+						_picG.FillEllipse(b, p.X - 1, p.Y - 1, 3, 3);
+					}
 				} else {
-					Brush b = new SolidBrush(Circle.MagnitudeToColor(c.Magnitude));
-					_picG.FillEllipse(b, p.X - 1, p.Y - 1, 3, 3);
+					using (Brush b = new SolidBrush(Circle.MagnitudeToColor(c.Magnitude))) {
+						_picG.FillEllipse(b, p.X - 1, p.Y - 1, 3, 3);
+					}
 				}
 			}
 		}
@@ -478,6 +485,8 @@ namespace JisinPlayer {
 				_picG.DrawLine(pen, p[1].X, 0, p[1].X, picMap.Height);
 				_picG.DrawString(lng.ToString(), this.Font, brush, p[1].X, picMap.Height - 15);
 			}
+			pen.Dispose();
+			brush.Dispose();
 		}
 
 		/// <summary>
@@ -741,8 +750,9 @@ namespace JisinPlayer {
 			int width = 0;
 			for (int i = 0; i < 6; i++) {
 				r.Width = f[i];
-				Brush b = new SolidBrush(Circle.DepthToColor(IndexToDepth(i)));
-				g.FillRectangle(b, r);
+				using (Brush b = new SolidBrush(Circle.DepthToColor(IndexToDepth(i)))) {
+					g.FillRectangle(b, r);
+				}
 				r.X += r.Width;
 				width += f[i];
 			}
@@ -774,8 +784,9 @@ namespace JisinPlayer {
 			// Runs from index 5 down, so the largest band is drawn first.
 			for (int i = 5; i >= 0; i--) {
 				r.Width = f[i];
-				Brush b = new SolidBrush(Circle.MagnitudeToColor(IndexToMagnitude(i)));
-				g.FillRectangle(b, r);
+				using (Brush b = new SolidBrush(Circle.MagnitudeToColor(IndexToMagnitude(i)))) {
+					g.FillRectangle(b, r);
+				}
 				r.X += r.Width;
 				width += f[i];
 			}
