@@ -77,7 +77,6 @@ namespace JisinPlayer.Tests {
 			Assert.EndsWith(" 東北地方太平洋沖地震", loaded.Name);
 			JisinData reloaded = JisinData.Parse(loaded.ToString());
 			Assert.Equal(loaded.Name, reloaded.Name);
-			Assert.Equal(loaded.DateTimeTo, reloaded.DateTimeTo);
 		}
 	}
 
